@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class PlayerControl : MonoBehaviour {
+
+	public bool canControl;
+}
